@@ -1,0 +1,18 @@
+/*
+ * Entity-level data access for authors: adding an Author, listing authors, and fetching one author
+ * or all of that author's books by Guid.
+ */
+using Vallario.DomainModel;
+using Vallario.Repositories.Interfaces;
+using Vallario.Context;
+
+namespace Vallario.Repositories
+{
+    public class AuthorRepository : IAuthorRepository
+    {
+        public void AddAuthor(Author auther) { }
+        public List<Author> GetAllAuthors() { return null; }
+        public Author GetAuthorByID(Guid id) { return null; }
+        public List<Book> GetAllBooksByAuthorID(Guid id) { return null; }
+    }
+}

@@ -1,0 +1,9 @@
+using Vallario.DomainModel;
+
+namespace Vallario.Services.Interfaces
+{
+    public interface ITokenService
+    {
+        string generateusertoken(Agent u);
+    }
+}

@@ -1,0 +1,26 @@
+/*
+ * Service-layer rental log. AddTrans takes a TransactionDTO and reports the outcome as a bool.
+ * GetTrans fetches one transaction by Guid, AllTrans lists every transaction, and TranseByAgent
+ * lists those tied to one agent.
+ */
+using Microsoft.AspNetCore.Mvc;
+using System.ComponentModel.DataAnnotations;
+using Vallario.Context;
+using Vallario.DomainModel;
+using Vallario.DTOs;
+using Vallario.Services.Interfaces;
+using Microsoft.AspNetCore.Identity;
+using Vallario.UnitOfWork;
+using AutoMapper;
+using Microsoft.EntityFrameworkCore;
+
+namespace Vallario.Services
+{
+    public class TransactionService: ITransactionService
+    {
+        public bool AddTrans(TransactionDTO transdto) { return true; }
+        public Transaction GetTrans(Guid id) { return null; }
+        public List<Transaction> AllTrans() { return null; }
+        public List<Transaction> TranseByAgent(Guid id) { return null; }
+    }
+}

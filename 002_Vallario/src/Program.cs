@@ -1,0 +1,189 @@
+using Vallario.Automapper;
+using Vallario.Context;
+using Vallario.DomainModel;
+using Vallario.Repositories;
+using Vallario.Repositories.Interfaces;
+using Vallario.Services;
+using Vallario.Services.Interfaces;
+using Vallario.UnitOfWork;
+using Microsoft.AspNetCore.Authentication.JwtBearer;
+using Microsoft.AspNetCore.Http.Json;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.IdentityModel.Tokens;
+using Microsoft.OpenApi.Models;
+using System.Text;
+using System.Text.Json.Serialization;
+
+/// <summary>
+/// Carries TimeSpan values in JSON as strings such as "08:30:00", in both directions.
+/// </summary>
+public class TimeSpanConverter : JsonConverter<TimeSpan>
+{
+    public override TimeSpan Read(
+        ref System.Text.Json.Utf8JsonReader reader,
+        Type typeToConvert,
+        System.Text.Json.JsonSerializerOptions options
+    )
+    {
+        // A JSON null makes TimeSpan.Parse throw, and a non-string token makes GetString throw, so
+        // either one fails the read.
+        var timeSpanString = reader.GetString()!;
+
+        // Parsing follows the current culture, and bad text throws FormatException.
+        return TimeSpan.Parse(timeSpanString);
+    }
+
+    public override void Write(
+        System.Text.Json.Utf8JsonWriter writer,
+        TimeSpan value,
+        System.Text.Json.JsonSerializerOptions options
+    )
+    {
+        // ToString() gives the constant "c" form, e.g. 1.02:30:00 for one day and two and a half
+        // hours, which Parse reads back.
+        writer.WriteStringValue(value.ToString());
+    }
+}
+
+class Program
+{
+    static void Main(string[] args)
+    {
+        var builder = WebApplication.CreateBuilder(args);
+
+        builder.Services.AddControllers();
+        builder.Services.Configure<JsonOptions>(options =>
+        {
+            options.SerializerOptions.Converters.Add(new TimeSpanConverter());
+        });
+        builder.Services.AddEndpointsApiExplorer();
+
+        builder.Services.AddSwaggerGen(option =>
+        {
+            // The UI sends the pasted token as "Authorization: Bearer <token>".
+            option.AddSecurityDefinition(
+                "Bearer",
+                new OpenApiSecurityScheme
+                {
+                    In = ParameterLocation.Header,
+                    Description = "Please enter a valid token",
+                    Name = "Authorization",
+                    Type = SecuritySchemeType.Http,
+                    BearerFormat = "JWT",
+                    Scheme = "Bearer"
+                }
+            );
+            option.AddSecurityRequirement(
+                new OpenApiSecurityRequirement
+                {
+                    {
+                        new OpenApiSecurityScheme
+                        {
+                            // This Id has to match the "Bearer" definition name above. The array
+                            // is empty because bearer tokens have no scopes.
+                            Reference = new OpenApiReference
+                            {
+                                Type = ReferenceType.SecurityScheme,
+                                Id = "Bearer"
+                            }
+                        },
+                        new string[] { }
+                    }
+                }
+            );
+        });
+
+        // No options callback is passed here. Context and options are both scoped, so within one
+        // request the Identity stores and every UOW share one context.
+        builder.Services.AddDbContext<VallarioDBContext>(
+            (Action<DbContextOptionsBuilder>?)null,
+            ServiceLifetime.Scoped,
+            ServiceLifetime.Scoped
+        );
+
+        builder.Services
+            .AddIdentity<Agent, IdentityRole>(options =>
+            {
+                // The other Identity password defaults still apply on top of these two settings.
+                options.Password.RequiredLength = 6;
+                options.Password.RequireNonAlphanumeric = true;
+            })
+            .AddEntityFrameworkStores<VallarioDBContext>()
+            .AddDefaultTokenProviders();
+
+        var key = new SymmetricSecurityKey(
+            Encoding.UTF8.GetBytes(
+                "PLACEHOLDER_SIGNING_KEY_PLACEHOLDER_SIGNING_KEY_PLACEHOLDER_SIGNING_KEY_PLACEHOLDER"
+            )
+        );
+        builder.Services
+            .AddAuthentication(options =>
+            {
+                // AddIdentity makes its cookie the default scheme, and these two lines switch
+                // default authentication and challenge to JWT.
+                options.DefaultAuthenticateScheme = "Bearer"; //asami a3maliat loz ntla3 for from server
+                options.DefaultChallengeScheme = "Bearer";
+            })
+            .AddJwtBearer(options =>
+            {
+                // Issuer, audience and key must stay equal to those in TokenService, or every
+                // token is rejected. Lifetime is checked by default, and tokens without an exp are
+                // refused.
+                options.TokenValidationParameters = new TokenValidationParameters
+                {
+                    IssuerSigningKey = key,
+                    ValidateIssuer = true, //zayed security wbyzabat y3ni
+                    RequireExpirationTime = true,
+                    ValidateIssuerSigningKey = true,
+                    ValidIssuer = "book-rental-issuer",
+                    ValidAudience = "a",
+                    ValidateAudience = true //zayed security wbyzabat y3ni
+                };
+            });
+
+        builder.Services.AddTransient<IAuthService, AuthService>();
+        builder.Services.AddTransient<IAgentSrevice, AgentService>();
+        builder.Services.AddTransient<IAuthorService, AuthorService>();
+        builder.Services.AddTransient<IBookService, BookService>();
+        builder.Services.AddTransient<ICategoryService, CategoryService>();
+        builder.Services.AddTransient<IShiftService, ShiftService>();
+        builder.Services.AddTransient<ITransactionService, TransactionService>();
+        builder.Services.AddTransient<IUserService, userService>();
+
+        builder.Services.AddTransient<IAgentRepository, AgentRepository>();
+        builder.Services.AddTransient<IAuthorRepository, AuthorRepository>();
+        builder.Services.AddTransient<IBookRepository, BookRepository>();
+        builder.Services.AddTransient<ICategoryRpository, CategoryRepository>();
+        builder.Services.AddTransient<IShiftRepository, ShiftRepository>();
+        builder.Services.AddTransient<ITransactionRepository, TransactionRepository>();
+        builder.Services.AddTransient<IUserRepository, UserRepository>();
+
+        builder.Services.AddTransient<ITokenService, TokenService>();
+        // UOW is transient but wraps the scoped context, so several UOWs in one request see the
+        // same tracked changes.
+        builder.Services.AddTransient<IUOW, UOW>();
+        builder.Services.AddAutoMapper(typeof(AutoMaopperConfigurationProfile).Assembly);
+
+        var app = builder.Build();
+
+        #region middlewares
+        // Swagger and its UI are only served in Development.
+        if (app.Environment.IsDevelopment())
+        {
+            app.UseSwagger();
+            app.UseSwaggerUI();
+        }
+
+        app.UseHttpsRedirection();
+        // Authentication has to run before authorization so the user is known when policies are
+        // checked.
+        app.UseAuthentication();
+        app.UseAuthorization();
+        #endregion
+
+        app.MapControllers();
+
+        app.Run();
+    }
+}

@@ -1,0 +1,12 @@
+using Vallario.DomainModel;
+
+namespace Vallario.Repositories.Interfaces
+{
+    public interface IAuthorRepository
+    {
+        void AddAuthor(Author auther);
+        List<Author> GetAllAuthors();
+        Author GetAuthorByID(Guid id);
+        List<Book> GetAllBooksByAuthorID(Guid id);
+    }
+}

@@ -1,0 +1,13 @@
+using Vallario.DomainModel;
+
+namespace Vallario.Repositories.Interfaces
+{
+    public interface ICategoryRpository
+    {
+        void AddCategory(Category category);
+        Category GetCategoryByID(Guid id);
+        void DeleteCategory(Guid id);
+        List<Category> GetAllCategories();
+        List<Book> AllBooksInCategory(Guid id);
+    }
+}

@@ -1,0 +1,13 @@
+using Vallario.DomainModel;
+
+namespace Vallario.Repositories.Interfaces
+{
+    public interface IUserRepository
+    {
+        void AddUser(User user);
+        void DeleteUser(Guid id);
+        List<User> GetAllUsers();
+        User GetUserByID(Guid id);
+        List<Book> BooksReervedByUser(Guid id);
+    }
+}

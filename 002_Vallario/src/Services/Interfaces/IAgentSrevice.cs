@@ -1,0 +1,15 @@
+using Vallario.DomainModel;
+using Vallario.DTOs;
+
+namespace Vallario.Services.Interfaces
+{
+    public interface IAgentSrevice
+    {
+        void AddAgent(AgentDTO agentDTO);
+        List<Agent> GetAllAgents();
+        Agent GetAgentByID(Guid id);
+        List<Book> GetAllBooksReservedByAgent(Guid id);
+        List<Transaction> GetAllTransByAgent(Guid id);
+
+    }
+}

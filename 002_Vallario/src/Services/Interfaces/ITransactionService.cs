@@ -1,0 +1,13 @@
+using Vallario.DomainModel;
+using Vallario.DTOs;
+
+namespace Vallario.Services.Interfaces
+{
+    public interface ITransactionService
+    {
+        bool AddTrans(TransactionDTO transdto);
+        Transaction GetTrans(Guid id);
+        List<Transaction> AllTrans();
+        List<Transaction> TranseByAgent(Guid id);
+    }
+}

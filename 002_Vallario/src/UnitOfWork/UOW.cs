@@ -1,0 +1,53 @@
+using Vallario.Context;
+using Vallario.Repositories;
+
+namespace Vallario.UnitOfWork;
+
+/// <summary>
+/// Every repository gets the same context, so one Complete saves all their pending changes
+/// together.
+/// </summary>
+public class UOW : IUOW, IDisposable
+{
+    private readonly VallarioDBContext _vallarioDBContext;
+
+    public AgentRepository AgentRepository { get; private set; }
+
+    public AuthorRepository AuthorRepository { get; private set; }
+
+    public BookRepository BookRepository { get; private set; }
+
+    public CategoryRepository CategoryRepository { get; private set; }
+
+    public ShiftRepository ShiftRepository { get; private set; }
+
+    public TransactionRepository TransactionRepository { get; private set; }
+
+    public UserRepository UserRepository { get; private set; }
+
+    public UOW(VallarioDBContext vallarioDBContext)
+    {
+        _vallarioDBContext = vallarioDBContext;
+
+        AgentRepository = new AgentRepository(_vallarioDBContext);
+        AuthorRepository = new AuthorRepository(_vallarioDBContext);
+        BookRepository = new BookRepository(_vallarioDBContext);
+        CategoryRepository = new CategoryRepository(_vallarioDBContext);
+        ShiftRepository = new ShiftRepository(_vallarioDBContext);
+        TransactionRepository = new TransactionRepository(_vallarioDBContext);
+        UserRepository = new UserRepository(_vallarioDBContext);
+    }
+
+    public int Complete()
+    {
+        // Returns the number of entries written. Nothing reaches the database before this call.
+        return _vallarioDBContext.SaveChanges();
+    }
+
+    public void Dispose()
+    {
+        // Disposes the injected context that all the repositories hold, so none of them can be
+        // used afterwards.
+        _vallarioDBContext.Dispose();
+    }
+}
