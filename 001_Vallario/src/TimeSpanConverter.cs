@@ -6,18 +6,6 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 
-public class TimeSpanConverter : JsonConverter<TimeSpan>
+public partial class TimeSpanConverter : JsonConverter<TimeSpan>
 {
-    public override TimeSpan Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
-    {
-        string s = reader.GetString();
-        // Text that TimeSpan.Parse cannot read, such as "abc", throws FormatException, which stops
-        // deserialization.
-        return TimeSpan.Parse(s);
-    }
-
-    public override void Write(Utf8JsonWriter writer, TimeSpan value, JsonSerializerOptions options)
-    {
-        writer.WriteStringValue(value.ToString());
-    }
 }

@@ -7,7 +7,7 @@ using Vallario.Services;
 using Vallario.Services.Interfaces;
 using Vallario.UnitOfWork;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
-using Microsoft.AspNetCore.Http.Json;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.IdentityModel.Tokens;
@@ -18,7 +18,7 @@ using System.Text.Json.Serialization;
 /// <summary>
 /// Carries TimeSpan values in JSON as strings such as "08:30:00", in both directions.
 /// </summary>
-public class TimeSpanConverter : JsonConverter<TimeSpan>
+public partial class TimeSpanConverter : JsonConverter<TimeSpan>
 {
     public override TimeSpan Read(
         ref System.Text.Json.Utf8JsonReader reader,
@@ -50,12 +50,15 @@ class Program
 {
     static void Main(string[] args)
     {
+        // PostgreSQL stands in for SQL Server: DateTime values are stored as "timestamp without time zone".
+        AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
         var builder = WebApplication.CreateBuilder(args);
 
         builder.Services.AddControllers();
         builder.Services.Configure<JsonOptions>(options =>
         {
-            options.SerializerOptions.Converters.Add(new TimeSpanConverter());
+            options.JsonSerializerOptions.Converters.Add(new TimeSpanConverter());
+            options.JsonSerializerOptions.ReferenceHandler = ReferenceHandler.IgnoreCycles;
         });
         builder.Services.AddEndpointsApiExplorer();
 

@@ -5,10 +5,10 @@ using Microsoft.AspNetCore.Identity.EntityFrameworkCore;
 
 namespace Vallario.Context
 {
-    public class VallarioDBContext : IdentityDbContext<Agent>
+    public partial class VallarioDBContext : IdentityDbContext<Agent>
     {
         protected override void OnConfiguring(DbContextOptionsBuilder Options)
-	    => Options.UseSqlServer("name=ConnectionStrings:Vallario");
+	    => Options.UseNpgsql("name=ConnectionStrings:Vallario");
 
         public DbSet<Author> Authors { get; set; }
         public DbSet<Book> Books { get; set; }

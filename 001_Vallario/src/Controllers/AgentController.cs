@@ -1,7 +1,6 @@
 using AutoMapper;
-using Vallario.Data;
 using Vallario.DTOs;
-using Vallario.Models;
+using Vallario.DomainModel;
 using Microsoft.AspNetCore.Mvc;
 
 namespace Vallario.Controllers
@@ -10,17 +9,10 @@ namespace Vallario.Controllers
     [ApiController]
     public partial class AgentController : ControllerBase
     {
-        [HttpPost("AddAgent")]
-        public async Task<IActionResult> AddAgent(AgentDTO agentdto)
-        {
-            await CURD<Agent>.AddEntity(_Mapper.Map<Agent>(agentdto));
-            var result = AgentHasReservedBooks(agentdto);
-            return Ok(result);
-        }
         [HttpGet("GetAgentByID")]
         public async Task<IActionResult> GetAgentByID(Guid agentId)
         {
-            var result = await CURD<Agent>.GetByIdEntity(agentId);
+            var result = _AgentService.GetAgentByID(agentId);
             if (result == null)
             {
                 return BadRequest();
@@ -34,36 +26,27 @@ namespace Vallario.Controllers
         [HttpGet("GetAllAgents")]
         public async Task<IActionResult> GetAllAgents()
         {
-            var result = await CURD<Agent>.GetAllEntity();
-            if (result == null)
-            {
-                return BadRequest("Error here");
-            }
-            else
-            {
-                return Ok(result.Select(x => AgentHasReservedBookstatus(_Mapper.Map<AgentDTO>(x))));
-            }
+            return Ok(_AgentService.GetAllAgents());
         }
 
         [HttpGet("GetTransByAgent")]
         public async Task<IActionResult> GetTransactionsByAgent(Guid id)
         {
-            var agent = await CURD<Agent>.GetByIdEntity(id);
+            var agent = _AgentService.GetAgentByID(id);
             if (agent == null) { return BadRequest(); }
             else
             {
-                var result = await shift.AgentTransactions(id);
-                return Ok(result);
+                return Ok(_AgentService.GetAllTransByAgent(id));
             }
         }
         [HttpGet("GetBooksReservedByAgent")]
         public async Task<IActionResult> GetReservedBoksByAgent(Guid id)
         {
-            var agent = await CURD<Agent>.GetByIdEntity(id);
+            var agent = _AgentService.GetAgentByID(id);
             if (agent == null) { return BadRequest(); }
             else
             {
-                return Ok(await shift.ReservedBooksByAgent(id));
+                return Ok(_AgentService.GetAllBooksReservedByAgent(id));
             }
         }
     }

@@ -1,6 +1,6 @@
 using AutoMapper;
 using Vallario.DTOs;
-using Vallario.Models;
+using Vallario.DomainModel;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using System;
@@ -19,21 +19,6 @@ namespace Vallario.Controllers
 
     public partial class AuthController : ControllerBase
     {
-        [HttpPost("register")]
-        public async Task<IActionResult> Register([FromBody] RegisterModel req)
-        {
-            var JSObj = new User
-            {
-                UserName=req.UserName,
-                PasswordHash=req.Password
-            };
-            var result = await _UserManager.CreateAsync(JSObj, req.Password);
-            if (result.Succeeded)
-                return Ok(result);
-            else
-                return BadRequest(result);
-        }
-
         [HttpPost("SignIn")]
         public async Task<IActionResult> SignIn([FromBody] SignInModel req)
         {
@@ -43,7 +28,7 @@ namespace Vallario.Controllers
                 var x =  await _UserManager.CheckPasswordAsync(user, req.Password);
                 if (x)
                 {
-                    var JWT =_GenerateJWT(user);
+                    var JWT =_tokenService.generateusertoken(user);
                     var Role = await _UserManager.GetRolesAsync(user);
                     var result = new
                     {

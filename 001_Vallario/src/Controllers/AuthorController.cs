@@ -1,7 +1,6 @@
 using AutoMapper;
-using Vallario.Data;
 using Vallario.DTOs;
-using Vallario.Models;
+using Vallario.DomainModel;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -16,13 +15,13 @@ namespace Vallario.Controllers
         [HttpPost("AddAuthor")]
        public async Task<IActionResult> AddAuthor(AuthorDTO authordto)
         {
-            await CURD<Author>.AddEntity(_Mapper.Map<Author>(authordto));
-            return Ok();
+            _authorservice.AddAuther(authordto);
+            return Ok("done");
         }
         [HttpGet("GetAuthorByID")]
         public async Task<IActionResult> GetAuthorByID(Guid id)
         {
-           var result= await CURD<Author>.GetByIdEntity(id);
+           var result= _authorservice.GetAutherById(id);
             if (result == null) { return BadRequest(); }
                        else 
             {
@@ -32,23 +31,16 @@ namespace Vallario.Controllers
         [HttpGet("GetAllAuthors")]
         public async Task<IActionResult> GetAllAuthors()
         {
-            var result = await CURD<Author>.GetAllEntity();
-            if (result == null) { return BadRequest(); }
-            else
-            {
-                var resultdto = result.Select(x => _Mapper.Map<AuthorDTO>(x));
-                return Ok(resultdto);
-            }
+            return Ok(_authorservice.GetAllAuthers());
         }
         [HttpGet("GetBooksByAuthorID")]
         public async Task<IActionResult> GetBooksByAuthorId(Guid id)
         {
-            var author = await CURD<Author>.GetByIdEntity(id);
+            var author = _authorservice.GetAutherById(id);
             if (author == null) { return BadRequest(); }
             else
             {
-                var result = await shift.AuthorBooks(id);
-                return Ok(result);
+                return Ok(_authorservice.GetBooksByAuthorID(id));
             }
         }
         

@@ -1,7 +1,6 @@
 using AutoMapper;
-using Vallario.Data;
 using Vallario.DTOs;
-using Vallario.Models;
+using Vallario.DomainModel;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
@@ -14,13 +13,13 @@ namespace Vallario.Controllers
         [HttpPost("AddCategory")]
         public async Task<IActionResult> AddCategory(CategoryDTO categorydto)
         {
-            await CURD<Category>.AddEntity(_Mapper.Map<Category>(categorydto));
+            _categoryservice.AddCategory(categorydto);
             return Ok();
         }
         [HttpGet("GetCategoryByID")]
         public async Task<IActionResult> GetCategoryByID(Guid id)
         {
-            var result = await CURD<Category>.GetByIdEntity(id);
+            var result = _categoryservice.GetCategoryByID(id);
             if (result == null)
             {
                 return BadRequest();
@@ -34,29 +33,12 @@ namespace Vallario.Controllers
         [HttpGet("GetAllCategories")]
         public async Task<IActionResult> GetAllCategories()
         {
-
-            var result = await CURD<Category>.GetAllEntity();
-            if (result == null)
-            {
-                return BadRequest("Error here");
-            }
-            else
-            {
-                var resultDto = result.Select(x => _Mapper.Map<CategoryDTO>(x));
-
-                return Ok(resultDto);
-            }
+            return Ok(_categoryservice.GetAllCategories());
         }
         [HttpGet("BooksInCategory")]
         public async Task<IActionResult> BooksInCategory(Guid id)
         {
-            return Ok(await CURD<Book>.GetCategoryBooks(id));
-        }
-        
-        [HttpDelete("DeleteCategory")]
-        public async Task<IActionResult> DeleteCategory(Guid id)
-        {
-            return Ok(await CURD<Category>.DeleteCategory(id));
+            return Ok(_categoryservice.BooksInCategory(id));
         }
     }
 }

@@ -1,7 +1,6 @@
 using AutoMapper;
-using Vallario.Data;
 using Vallario.DTOs;
-using Vallario.Models;
+using Vallario.DomainModel;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -17,7 +16,7 @@ namespace Vallario.Controllers
         [HttpGet("GetShiftByID")]
         public async Task<IActionResult> GetShiftByID(Guid id)
         {
-            var result = await CURD<Shift>.GetByIdEntity(id);
+            var result = _shiftservice.GetShiftByID(id);
             if (result == null) { return BadRequest(); }
             else
             {
@@ -26,24 +25,10 @@ namespace Vallario.Controllers
         }
 
         [HttpGet("GetAllShifts")]
-        [Authorize]
+        [Authorize()]
         public async Task<IActionResult> GetAllShifts()
         {
-            var result = await CURD<Shift>.GetAllEntity();
-            if (result == null) { return BadRequest(); }
-            else
-            {
-                return Ok(result);
-            }
-        }
-        [HttpPost("AddShift")]
-        public async Task<IActionResult> AddShift(ShiftDTO shiftdto)
-        {
-            var result = await shift.ClosingDay(shiftdto);
-
-            if (result == null) { return BadRequest(" No Operation"); }
-            else
-           { return Ok(result); }
+            return Ok(_shiftservice.GetAllShifts());
         }
         /// <param name="id">ID of the Shift</param>
         /// <returns>Agents - Avg Duration for Each Agent - sales during the shift</returns>
@@ -51,20 +36,12 @@ namespace Vallario.Controllers
         [HttpGet("AgentsInShift")]
         public async Task<IActionResult> AgentsInShift(Guid id)
         {
-            return Ok(await shift.ShiftAgents(id));
+            return Ok(_shiftservice.AgentsInShift(id));
         }
         [HttpGet("TransInShift")]
         public async Task<IActionResult> TransInShift(Guid id )
         {
-            return Ok(await shift.ShiftTrans(id));
-        }
-        [HttpPut("EditShift")]  
-        public async Task<IActionResult> EditShift(ShiftDTO shiftdto)
-        {
-            var result = await shift.ModifyingDay(shiftdto);
-            if (result == null) { return BadRequest(" No Operation"); }
-            else
-            { return Ok(result); }
+            return Ok(_shiftservice.TransInShift(id));
         }
     }
 }

@@ -1,6 +1,7 @@
 using Vallario.DomainModel;
 using Vallario.DTOs;
 using Vallario.Services.Interfaces;
+using Vallario.UnitOfWork;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Http;
@@ -22,11 +23,10 @@ namespace Vallario.Controllers
                 if(!ModelState.IsValid)
                     return BadRequest();
 
-                var t = _uow.TransactionRepository.TransByID(transdto.Id);
-                if(t!=null)
+                var AddTrans = _tansactionservice.AddTrans(transdto);
+                if(!AddTrans)
                     return BadRequest(new {message = "Transaction already axists"});
-                
-                var AddTrans = _transsrevice.AddTrans(transdto);
+
                 return Ok(transdto);
             }
             catch

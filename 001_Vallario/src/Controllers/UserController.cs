@@ -43,27 +43,14 @@ namespace Vallario.Controllers
         }
 
         [HttpPost("AddUser")]
-        public async Task<IActionResult> AddUser(UserDTO userdto)
+        public async Task<IActionResult> AddUser([FromForm] UserDTO userdto)
         {
             try
             {
                 if(!ModelState.IsValid)
                     return BadRequest();
 
-                if(_uow.UserRepository.GetUserByID(userdto.Id) != null)
-                    return BadRequest(new {message = "User Already Existes"});
-                
-                _uow.UserRepository.AddUser(new User()
-                {
-                    FName = userdto.FName,
-                    LName = userdto.LName,
-                    UserName = userdto.UserName,
-                    Email = userdto.Email,
-                    UserBirthDate = userdto.UserBirthDate,
-                    UserAge = _userservice.UserAge(userdto.UserBirthDate),
-                    PasswordHashed = userdto.PasswordHashed,
-                    RoleName = RoleName.user
-                });
+                _userservice.AddUser(userdto);
 
                 return Ok(userdto);
             }
@@ -81,7 +68,7 @@ namespace Vallario.Controllers
                if(_uow.UserRepository.GetUserByID(id) == null)
                     return BadRequest(new {message = "User Not Found"});
 
-                _uow.UserRepository.DeleteUser(id);
+                _userservice.DeleteUser(id);
 
                 return Ok();
             }

@@ -1,6 +1,6 @@
 /*
  * A catalogue book keyed by Guid that links to one author and one category by their Guids, with a
- * publish date and a navigation to a transaction.
+ * publish date and an unmapped navigation to a transaction, so one book can be rented many times.
  */
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -21,6 +21,7 @@ namespace Vallario.DomainModel
         /// </summary>
         public Category? category { get; set; }
         public DateTime PublishDate { get; set; }
+        [NotMapped]
         public Transaction? Transaction { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using System;
 
 namespace Vallario.DomainModel
 {
-    public class Transaction
+    public partial class Transaction
     {
         public Guid Id { get; set; }
         public bool TransactionType { get; set; }

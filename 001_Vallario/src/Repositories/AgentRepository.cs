@@ -10,12 +10,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public class AgentRepository: IAgentRepository
+    public partial class AgentRepository: IAgentRepository
     {
-        public void AddAgent(Agent agent) { }
-        public List<Agent> GetAllAgents() { return null; }
-        public Agent GetAgentByID(Guid id) { return null; }
-        public List<Book> GetBooksReservedByAgent(Guid id) { return null; }
-        public List<Transaction> GetAllTransactionsByAgent(Guid id) { return null; }
     }
 }

@@ -8,11 +8,7 @@ using Vallario.Context;
 
 namespace Vallario.Repositories
 {
-    public class AuthorRepository : IAuthorRepository
+    public partial class AuthorRepository : IAuthorRepository
     {
-        public void AddAuthor(Author auther) { }
-        public List<Author> GetAllAuthors() { return null; }
-        public Author GetAuthorByID(Guid id) { return null; }
-        public List<Book> GetAllBooksByAuthorID(Guid id) { return null; }
     }
 }

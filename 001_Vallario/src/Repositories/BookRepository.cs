@@ -8,11 +8,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public class BookRepository: IBookRepository
+    public partial class BookRepository: IBookRepository
     {
-        public void AddBook(Book book) { }
-        public Book GetBookByID(Guid id) { return null; }
-        public List<Book> GetAllBooks(int pagesize,int pageno) { return null; }
-        public bool BookAvailability(Guid bid,DateTime rentals,DateTime rentale) { return true; }
     }
 }

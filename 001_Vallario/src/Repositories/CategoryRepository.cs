@@ -10,12 +10,7 @@ using Vallario.Context;
 
 namespace Vallario.Repositories
 {
-    public class CategoryRepository : ICategoryRpository
+    public partial class CategoryRepository : ICategoryRpository
     {
-        public void AddCategory(Category category) { }
-        public Category GetCategoryByID(Guid id) { return null; }
-        public void DeleteCategory(Guid id) { }
-        public List<Category> GetAllCategories() { return null; }
-        public List<Book> AllBooksInCategory(Guid id) { return null; }
     }
 }

@@ -9,13 +9,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public class ShiftRepository : IShiftRepository
+    public partial class ShiftRepository : IShiftRepository
     {
-        public void EditShift(Shift shift) { }
-        public void AddShift(Shift shift) { }
-        public List<Shift> GetAllShifts() { return null; }
-        public Shift GetShiftByID(Guid id) { return null; }
-        public List<Agent> AllAgentsInShift(Guid id) { return null; }
-        public List<Transaction> AllTransInShift(Guid id) { return null; }
     }
 }

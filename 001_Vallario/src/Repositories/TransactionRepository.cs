@@ -10,11 +10,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public class TransactionRepository: ITransactionRepository
+    public partial class TransactionRepository: ITransactionRepository
     {
-        public void AddTrans(Transaction trans) { }
-        public List<Transaction> AllTrans() { return null; }
-        public Transaction TransByID(Guid id) { return null; }
-        public List<Transaction> TransByAgentID(Guid id) { return null; }
     }
 }

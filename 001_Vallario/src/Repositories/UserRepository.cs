@@ -10,12 +10,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public class UserRepository : IUserRepository
+    public partial class UserRepository : IUserRepository
     {
-        public void AddUser(User user) { }
-        public void DeleteUser(Guid id) { }
-        public List<User> GetAllUsers() { return null; }
-        public User GetUserByID(Guid id) { return null; }
-        public List<Book> BooksReervedByUser(Guid id) { return null; }
     }
 }

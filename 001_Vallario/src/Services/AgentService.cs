@@ -12,27 +12,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services
 {
-    public class AgentService: IAgentSrevice
+    public partial class AgentService: IAgentSrevice
     {
-        public void AddAgent(AgentDTO agentDTO)
-        {
-
-        }
-        public List<Agent> GetAllAgents()
-        {
-            return null;
-        }
-        public Agent GetAgentByID(Guid id)
-        {
-            return null;
-        }
-        public List<Book> GetAllBooksReservedByAgent(Guid id)
-        {
-            return null;
-        }
-        public List<Transaction> GetAllTransByAgent(Guid id)
-        {
-            return null;
-        }
     }
 }

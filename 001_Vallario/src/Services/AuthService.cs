@@ -12,16 +12,7 @@ using Vallario.Context;
 
 namespace Vallario.Services
 {
-    public class AuthService: IAuthService
+    public partial class AuthService: IAuthService
     {
-        public async Task<IdentityResult> Register(RegisterModel req)
-        {
-            // IdentityResult.Success has Succeeded set to true and an empty Errors list.
-            return IdentityResult.Success;
-        }
-        public async Task<string> SignIn(SignInModel req)
-        {
-            return string.Empty;
-        }
     }
 }

@@ -10,16 +10,7 @@ using AutoMapper;
 
 namespace Vallario.Services
 {
-    public class AuthorService :IAuthorService
+    public partial class AuthorService :IAuthorService
     {
-        public void AddAuther (AuthorDTO authordto) { }
-        public List<Author> GetAllAuthers() { return null; }
-        public Author GetAutherById(Guid id) { return null; }
-        /// <summary>
-        /// The Guid is the author's key, the same value that Book.AuthorId holds.
-        /// </summary>
-        public List<Book> GetBooksByAuthorID(Guid id) { return null; }
-
-
     }
 }

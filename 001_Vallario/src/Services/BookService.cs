@@ -13,11 +13,7 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Services
 {
-    public class BookService: IBookService
+    public partial class BookService: IBookService
     {
-        public void AddBook(BookDTO bookdto) { }
-        public Book GetBookByID(Guid id) { return null; }
-        public List<Book> GetAllBooks(int pagesize, int pageno) { return null; }
-        public bool BookAvailability(Guid id, DateTime rentals, DateTime rentale) { return true; }
     }
 }

@@ -11,15 +11,7 @@ using Vallario.Context;
 
 namespace Vallario.Services
 {
-    public class CategoryService : ICategoryService
+    public partial class CategoryService : ICategoryService
     {
-        public void AddCategory(CategoryDTO categorydto) { }
-        public Category GetCategoryByID(Guid id) { return null; }
-        public List<Category> GetAllCategories() { return null; }
-        /// <summary>
-        /// Returns void, so a caller cannot tell whether anything was removed.
-        /// </summary>
-        public void DeleteCategory(Guid id) { }
-        public List<Book> BooksInCategory(Guid id) { return null; }
     }
 }

@@ -14,16 +14,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace Vallario.Services
 {
-    public class ShiftService: IShiftService
+    public partial class ShiftService: IShiftService
     {
-        /// <summary>
-        /// The same ShiftDTO shape, with its nullable Id, feeds both AddShift and EditShift.
-        /// </summary>
-        public bool AddShift(ShiftDTO shiftdto) { return true; }
-        public void EditShift(ShiftDTO shiftdto) { }
-        public Shift GetShiftByID(Guid id) { return null; }
-        public List<Shift> GetAllShifts() { return null; }
-        public List<Agent> AgentsInShift(Guid id) { return null; }
-        public List<Transaction> TransInShift(Guid id) { return null; }
     }
 }

@@ -13,8 +13,7 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Services
 {
-    public class TokenService: ITokenService
+    public partial class TokenService: ITokenService
     {
-        public string generateusertoken(Agent u) { return null; }
     }
 }

@@ -16,11 +16,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Services
 {
-    public class TransactionService: ITransactionService
+    public partial class TransactionService: ITransactionService
     {
-        public bool AddTrans(TransactionDTO transdto) { return true; }
-        public Transaction GetTrans(Guid id) { return null; }
-        public List<Transaction> AllTrans() { return null; }
-        public List<Transaction> TranseByAgent(Guid id) { return null; }
     }
 }

@@ -13,17 +13,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services
 {
-    public class userService : IUserService
+    public partial class userService : IUserService
     {
-        public void AddUser(UserDTO userdto) { }
-        public void DeleteUser(Guid id) { }
-        public List<User> GetAllUsers() { return null; }
-        public User GetUserByID(Guid id) { return null; }
-        public List<Book> BooksReservedByUser(Guid id) { return null; }
-        /// <summary>
-        /// Takes the DateOnly birth date as UserDTO carries it and returns an int, the same type as
-        /// User.UserAge.
-        /// </summary>
-        public int UserAge(DateOnly UserBD) { return 0; }
     }
 }

@@ -3,16 +3,7 @@ using System;
 
 namespace Vallario.UnitOfWork
 {
-    public interface IUOW : IDisposable
+    public partial interface IUOW : IDisposable
     {
-        AgentRepository AgentRepository { get; }
-        AuthorRepository AuthorRepository { get; }
-        BookRepository BookRepository { get; }
-        CategoryRepository CategoryRepository { get; }
-        ShiftRepository ShiftRepository { get; }
-        TransactionRepository TransactionRepository { get; }
-        UserRepository UserRepository { get; }
-        int Complete();
-
     }
 }

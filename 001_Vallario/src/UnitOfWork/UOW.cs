@@ -9,7 +9,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.UnitOfWork
 {
-    public class UOW : IUOW, IDisposable
+    public partial class UOW : IUOW, IDisposable
     {
         /// <summary>
         /// These are get-only auto-properties, so only this class can assign them, and that must
@@ -22,15 +22,5 @@ namespace Vallario.UnitOfWork
         public ShiftRepository ShiftRepository { get; }
         public TransactionRepository TransactionRepository { get; }
         public UserRepository UserRepository { get; }
-
-        public int Complete()
-        {
-            return 0;
-        }
-
-        public void Dispose()
-        {
-
-        }
     }
 }

@@ -14,7 +14,8 @@ namespace Vallario.Automapper
             CreateMap<Category, CategoryDTO>().ReverseMap();
             CreateMap<Shift, ShiftDTO>().ReverseMap();
             CreateMap<Transaction, TransactionDTO>().ReverseMap();
-            CreateMap<User, UserDTO>().ReverseMap();
+            CreateMap<User, UserDTO>().ReverseMap().ForMember(dest => dest.UserPhoto, opt => opt.Ignore());
+            CreateMap<DateOnly, DateTime>().ConvertUsing(src => src.ToDateTime(TimeOnly.MinValue));
 
 
 

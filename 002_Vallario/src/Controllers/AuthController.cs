@@ -1,17 +1,19 @@
+using Vallario.DomainModel;
 using Vallario.DTOs;
 using Vallario.Services.Interfaces;
+using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 
 namespace Vallario.Controllers
 {
-    [Route("api/[controller]")]
-    [ApiController]
-    public class AuthController : ControllerBase
+    public partial class AuthController : ControllerBase
     {
         private readonly ITokenService _tokenService;
         private readonly IAuthService _authservice;
-        public AuthController(IAuthService authservice, ITokenService tokenservice)
+        private readonly UserManager<Agent> _UserManager;
+        public AuthController(IAuthService authservice, ITokenService tokenservice, UserManager<Agent> usermanager)
         {
+            _UserManager = usermanager;
             _tokenService = tokenservice;
             _authservice = authservice;
         }
@@ -25,16 +27,5 @@ namespace Vallario.Controllers
 
             return BadRequest(res);
         }
-
-        [HttpPost("SignIn")]
-        public async Task<IActionResult> SignIn(SignInModel req)
-        {
-            var res = await _authservice.SignIn(req);
-            if (res == null)
-                return Unauthorized();
-            return Ok(res);
-
-        }
-
     }
 }

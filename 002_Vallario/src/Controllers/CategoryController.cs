@@ -1,3 +1,4 @@
+using AutoMapper;
 using Vallario.DomainModel;
 using Vallario.DTOs;
 using Vallario.Repositories.Interfaces;
@@ -6,40 +7,15 @@ using Microsoft.AspNetCore.Mvc;
 
 namespace Vallario.Controllers
 {
-    [Route("api/[controller]")]
-    [ApiController]
-    public class CategoryController : ControllerBase
+    public partial class CategoryController : ControllerBase
     {
         private ICategoryService _categoryservice;
+        private IMapper _Mapper;
 
-        public CategoryController(ICategoryService categoryservice)
+        public CategoryController(ICategoryService categoryservice, IMapper mapper)
         {
+            _Mapper = mapper;
             _categoryservice = categoryservice;
-        }
-
-        [HttpPost("AddCategory")]
-        public async Task<IActionResult> AddCategory(CategoryDTO categorydto)
-        {
-            _categoryservice.AddCategory(categorydto);
-            return Ok();
-        }
-
-        [HttpGet("GetCategoryByID")]
-        public async Task<IActionResult> GetCategoryByID(Guid id)
-        {
-            return Ok(_categoryservice.GetCategoryByID(id));
-        }
-
-        [HttpGet("GetAllCategories")]
-        public async Task<IActionResult> GetAllCategories()
-        {
-            return Ok(_categoryservice.GetAllCategories());
-        }
-
-        [HttpGet("BooksInCategory")]
-        public async Task<IActionResult> BooksInCategory(Guid id)
-        {
-            return Ok(_categoryservice.BooksInCategory(id));
         }
 
         [HttpDelete("DeleteCategory")]

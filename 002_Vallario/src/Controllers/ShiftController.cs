@@ -7,29 +7,12 @@ using Microsoft.AspNetCore.Mvc;
 
 namespace Vallario.Controllers
 {
-    [Route("api/[controller]")]
-    [ApiController]
-
-    public class ShiftController : ControllerBase
+    public partial class ShiftController : ControllerBase
     {
         private IShiftService _shiftservice;
         public ShiftController(IShiftService shiftservice)
         {
             _shiftservice = shiftservice;
-        }
-
-        [HttpGet("GetShiftByID")]
-        public async Task<IActionResult> GetShiftByID(Guid id)
-        {
-            return Ok(_shiftservice.GetShiftByID(id));
-        }
-
-        [Authorize()]
-        [HttpGet("GetAllShifts")]
-        public async Task<IActionResult> GetAllShifts()
-        {
-            
-            return Ok(_shiftservice.GetAllShifts());
         }
 
         [HttpPost("AddShift")]
@@ -41,18 +24,6 @@ namespace Vallario.Controllers
                 return BadRequest("shifts can not be less than 3 hours");
             _shiftservice.AddShift(shiftdto);
             return Ok();
-        }
-
-        [HttpGet("AgentsInShift")]
-        public async Task<IActionResult> AgentsInShift(Guid id)
-        {
-            return Ok(_shiftservice.AgentsInShift(id));
-        }
-
-        [HttpGet("TransInShift")]
-        public async Task<IActionResult> TransInShift(Guid id)
-        {
-            return Ok(_shiftservice.TransInShift(id));
         }
 
         [HttpPut("EditShift")]

@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories;
 
-public class AgentRepository : IAgentRepository
+public partial class AgentRepository : IAgentRepository
 {
     private readonly VallarioDBContext _dbcontext;
 
@@ -14,16 +14,19 @@ public class AgentRepository : IAgentRepository
         _dbcontext = vallarioDBContext;
     }
 
-    public void AddAgent(Agent agent) { }
+    public void AddAgent(Agent agent)
+    {
+        _dbcontext.Set<Agent>().Add(agent);
+    }
 
     public List<Agent> GetAllAgents()
     {
-        return new List<Agent>();
+        return _dbcontext.Set<Agent>().ToList();
     }
 
     public Agent GetAgentByID(Guid id)
     {
-        return new Agent();
+        return _dbcontext.Set<Agent>().Find(id.ToString());
     }
 
     public List<Book> GetBooksReservedByAgent(Guid id)

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace Vallario.Repositories
 {
-    public class AuthorRepository : IAuthorRepository
+    public partial class AuthorRepository : IAuthorRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public AuthorRepository(VallarioDBContext dBContext) {

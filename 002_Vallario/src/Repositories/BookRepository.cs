@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace Vallario.Repositories
 {
-    public class BookRepository : IBookRepository
+    public partial class BookRepository : IBookRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public BookRepository(VallarioDBContext vallarioDBContext) {

@@ -4,7 +4,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public class CategoryRepository : ICategoryRpository
+    public partial class CategoryRepository : ICategoryRpository
     {
         private readonly VallarioDBContext _dbcontext;
         public CategoryRepository(VallarioDBContext vallarioDBContext) 

@@ -4,7 +4,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public class ShiftRepository : IShiftRepository
+    public partial class ShiftRepository : IShiftRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public ShiftRepository(VallarioDBContext vallarioDBContext) 
@@ -34,12 +34,12 @@ namespace Vallario.Repositories
 
         public List<Agent> AllAgentsInShift(Guid id)
         {
-            return new List<Agent>();
+            return _dbcontext.Set<Agent>().Where(a => a.ShiftId == id).ToList();
         }
 
         public List<Transaction> AllTransInShift(Guid id)
         {
-            return new List<Transaction>();
+            return _dbcontext.Transactions.Where(t => t.Agent.ShiftId == id).ToList();
         }
 
     }

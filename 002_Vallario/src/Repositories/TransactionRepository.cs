@@ -4,7 +4,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public class TransactionRepository : ITransactionRepository
+    public partial class TransactionRepository : ITransactionRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public TransactionRepository(VallarioDBContext vallarioDBContext) 

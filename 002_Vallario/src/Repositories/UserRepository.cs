@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public class UserRepository : IUserRepository
+    public partial class UserRepository : IUserRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public UserRepository(VallarioDBContext vallarioDBContext)

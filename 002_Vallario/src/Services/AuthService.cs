@@ -5,7 +5,7 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Services;
 
-public class AuthService : IAuthService
+public partial class AuthService : IAuthService
 {
     private readonly UserManager<Agent> _usermanager;
     private readonly SignInManager<Agent> _signinmanager;

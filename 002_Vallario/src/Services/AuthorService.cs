@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public class AuthorService : IAuthorService
+public partial class AuthorService : IAuthorService
 {
     private readonly IUOW _uow;
     private readonly IMapper _mapper;
@@ -36,6 +36,9 @@ public class AuthorService : IAuthorService
         return _uow.AuthorRepository.GetAuthorByID(id);
     }
 
+    /// <summary>
+    /// The Guid is the author's key, the same value that Book.AuthorId holds.
+    /// </summary>
     public List<Book> GetBooksByAuthorID(Guid id)
     {
         return _uow.AuthorRepository.GetAllBooksByAuthorID(id);

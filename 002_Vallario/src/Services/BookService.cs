@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public class BookService : IBookService
+public partial class BookService : IBookService
 {
     private IMapper _mapper;
     private IUOW _uow;

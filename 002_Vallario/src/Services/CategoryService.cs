@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public class CategoryService : ICategoryService
+public partial class CategoryService : ICategoryService
 {
     private IMapper _mapper;
     private IUOW _uow;
@@ -33,6 +33,9 @@ public class CategoryService : ICategoryService
         return _uow.CategoryRepository.GetAllCategories();
     }
 
+    /// <summary>
+    /// Returns void, so a caller cannot tell whether anything was removed.
+    /// </summary>
     public void DeleteCategory(Guid id)
     {
         // The removal is only written to the database by Complete.

@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public class ShiftService : IShiftService
+public partial class ShiftService : IShiftService
 {
     private IMapper _mapper;
     private IUOW _uow;
@@ -17,6 +17,9 @@ public class ShiftService : IShiftService
         _uow = uow;
     }
 
+    /// <summary>
+    /// The same ShiftDTO shape, with its nullable Id, feeds both AddShift and EditShift.
+    /// </summary>
     public bool AddShift(ShiftDTO shiftdto)
     {
         // Rejects an end before the start and spans under three hours. For example, 09:00 to 11:30

@@ -6,20 +6,33 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public class userService : IUserService
+public partial class userService : IUserService
 {
     private IMapper _mapper;
     private IUOW _uow;
+    private IConfiguration _configuration;
 
-    public userService(IUOW uow, IMapper mapper)
+    public userService(IUOW uow, IMapper mapper, IConfiguration configuration)
     {
         _uow = uow;
         _mapper = mapper;
+        _configuration = configuration;
     }
 
     public void AddUser(UserDTO userdto)
     {
-        _uow.UserRepository.AddUser(_mapper.Map<User>(userdto));
+        var user = _mapper.Map<User>(userdto);
+        user.UserAge = UserAge(userdto.UserBirthDate);
+        if (userdto.UserPhoto != null)
+        {
+            // The photo is saved under the folder the UserPhotoFolder setting names; User keeps its path.
+            var folder = _configuration["UserPhotoFolder"];
+            Directory.CreateDirectory(folder);
+            user.UserPhoto = Path.Combine(folder, Guid.NewGuid() + Path.GetExtension(userdto.UserPhoto.FileName));
+            using var file = File.Create(user.UserPhoto);
+            userdto.UserPhoto.CopyTo(file);
+        }
+        _uow.UserRepository.AddUser(user);
         _uow.Complete();
     }
 
@@ -46,8 +59,9 @@ public class userService : IUserService
     }
 
     /// <summary>
-    /// Subtracts only the year numbers, so month and day are ignored. Someone born in the previous
-    /// year gets 1 all year, even before their birthday.
+    /// Takes the DateOnly birth date as UserDTO carries it and returns an int, the same type as
+    /// User.UserAge.
+    /// The age is in whole years, one less while this year's birthday is still to come.
     /// </summary>
     public int UserAge(DateOnly UserBD)
     {
@@ -56,6 +70,8 @@ public class userService : IUserService
         int birthYear = UserBD.Year;
 
         int age = currentYear - birthYear;
+        if (UserBD > DateOnly.FromDateTime(today).AddYears(-age))
+            age--;
         return age;
     }
 }

@@ -7,23 +7,9 @@ namespace Vallario.UnitOfWork;
 /// Every repository gets the same context, so one Complete saves all their pending changes
 /// together.
 /// </summary>
-public class UOW : IUOW, IDisposable
+public partial class UOW : IUOW, IDisposable
 {
     private readonly VallarioDBContext _vallarioDBContext;
-
-    public AgentRepository AgentRepository { get; private set; }
-
-    public AuthorRepository AuthorRepository { get; private set; }
-
-    public BookRepository BookRepository { get; private set; }
-
-    public CategoryRepository CategoryRepository { get; private set; }
-
-    public ShiftRepository ShiftRepository { get; private set; }
-
-    public TransactionRepository TransactionRepository { get; private set; }
-
-    public UserRepository UserRepository { get; private set; }
 
     public UOW(VallarioDBContext vallarioDBContext)
     {

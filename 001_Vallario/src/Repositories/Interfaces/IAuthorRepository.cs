@@ -4,11 +4,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface IAuthorRepository
+    public partial interface IAuthorRepository
     {
-        public void AddAuthor(Author auther);
-        public List<Author> GetAllAuthors();
-        public Author GetAuthorByID(Guid id);
-        public List<Book> GetAllBooksByAuthorID(Guid id);
     }
 }

@@ -4,12 +4,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface IShiftRepository
+    public partial interface IShiftRepository
     {
-        public void AddShift(Shift shift);
-        public List<Shift> GetAllShifts();
-        public Shift GetShiftByID(Guid id);
-        public List<Agent> AllAgentsInShift(Guid id);
-        public List<Transaction> AllTransInShift(Guid id);
     }
 }

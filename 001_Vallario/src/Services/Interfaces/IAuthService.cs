@@ -4,9 +4,7 @@ using System.Threading.Tasks;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface IAuthService
+    public partial interface IAuthService
     {
-        public Task<IdentityResult> Register(RegisterModel req);
-        public Task<string> SignIn(SignInModel req);
     }
 }

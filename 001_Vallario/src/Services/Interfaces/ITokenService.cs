@@ -2,8 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface ITokenService
+    public partial interface ITokenService
     {
-        string generateusertoken(Agent u);
     }
 }

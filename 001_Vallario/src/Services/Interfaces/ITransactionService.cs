@@ -5,11 +5,7 @@ using System.Collections.Generic;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface ITransactionService
+    public partial interface ITransactionService
     {
-        public bool AddTrans(TransactionDTO transdto);
-        public Transaction GetTrans(Guid id);
-        public List<Transaction> AllTrans();
-        public List<Transaction> TranseByAgent(Guid id);
     }
 }

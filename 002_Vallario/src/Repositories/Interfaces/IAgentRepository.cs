@@ -4,7 +4,7 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface IAgentRepository
+    public partial interface IAgentRepository
     {
         void AddAgent(Agent agent);
         List<Agent> GetAllAgents();

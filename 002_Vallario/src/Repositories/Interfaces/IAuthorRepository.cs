@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface IAuthorRepository
+    public partial interface IAuthorRepository
     {
         void AddAuthor(Author auther);
         List<Author> GetAllAuthors();

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface IBookRepository
+    public partial interface IBookRepository
     {
         void AddBook(Book book);
         Book GetBookByID(Guid id);

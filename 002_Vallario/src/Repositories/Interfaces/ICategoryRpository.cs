@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface ICategoryRpository
+    public partial interface ICategoryRpository
     {
         void AddCategory(Category category);
         Category GetCategoryByID(Guid id);

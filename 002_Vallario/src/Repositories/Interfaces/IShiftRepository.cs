@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface IShiftRepository
+    public partial interface IShiftRepository
     {
         void AddShift(Shift shift);
         List<Shift> GetAllShifts();

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface ITransactionRepository
+    public partial interface ITransactionRepository
     {
         void AddTrans(Transaction trans);
         List<Transaction> AllTrans();

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface IUserRepository
+    public partial interface IUserRepository
     {
         void AddUser(User user);
         void DeleteUser(Guid id);

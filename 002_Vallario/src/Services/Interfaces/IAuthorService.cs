@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface IAuthorService
+    public partial interface IAuthorService
     {
         void AddAuther(AuthorDTO autherdto);
         List<Author> GetAllAuthers();

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface IBookService
+    public partial interface IBookService
     {
         void AddBook(BookDTO bookdto);
         bool BookAvailability(Guid id, DateTime rentals, DateTime rentale);

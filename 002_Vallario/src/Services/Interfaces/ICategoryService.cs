@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface ICategoryService
+    public partial interface ICategoryService
     {
         void AddCategory(CategoryDTO categorydto);
         Category GetCategoryByID(Guid id);

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface IShiftService
+    public partial interface IShiftService
     {
         void EditShift(ShiftDTO shiftdto);
         bool AddShift(ShiftDTO shiftdto);

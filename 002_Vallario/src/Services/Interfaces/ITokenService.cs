@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface ITokenService
+    public partial interface ITokenService
     {
         public string generateusertoken(Agent u);
     }

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface ITransactionService
+    public partial interface ITransactionService
     {
         bool AddTrans(TransactionDTO transdto);
         Transaction GetTrans(Guid id);

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface IUserService
+    public partial interface IUserService
     {
         void AddUser(UserDTO userdto);
         void DeleteUser(Guid id);
