@@ -14,7 +14,7 @@ namespace Vallario.Automapper
             CreateMap<Category, CategoryDTO>().ReverseMap();
             CreateMap<Shift, ShiftDTO>().ReverseMap();
             CreateMap<Transaction, TransactionDTO>().ReverseMap();
-            CreateMap<User, UserDTO>().ReverseMap().ForMember(dest => dest.UserPhoto, opt => opt.Ignore());
+            CreateMap<User, UserDTO>().ReverseMap();
             CreateMap<DateOnly, DateTime>().ConvertUsing(src => src.ToDateTime(TimeOnly.MinValue));
 
 
