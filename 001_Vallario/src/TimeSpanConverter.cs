@@ -6,6 +6,3 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 
-public partial class TimeSpanConverter : JsonConverter<TimeSpan>
-{
-}

@@ -3,7 +3,7 @@
  */
 namespace Vallario
 {
-    public partial class WeatherForecast
+    public class WeatherForecast
     {
         public DateTime Date { get; set; }
 

@@ -18,7 +18,7 @@ using System.Text.Json.Serialization;
 /// <summary>
 /// Carries TimeSpan values in JSON as strings such as "08:30:00", in both directions.
 /// </summary>
-public partial class TimeSpanConverter : JsonConverter<TimeSpan>
+public class TimeSpanConverter : JsonConverter<TimeSpan>
 {
     public override TimeSpan Read(
         ref System.Text.Json.Utf8JsonReader reader,

@@ -1,5 +1,2 @@
 namespace Vallario;
 
-public partial class WeatherForecast
-{
-}

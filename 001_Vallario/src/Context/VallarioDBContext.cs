@@ -5,8 +5,12 @@ using Microsoft.AspNetCore.Identity.EntityFrameworkCore;
 
 namespace Vallario.Context
 {
-    public partial class VallarioDBContext : IdentityDbContext<Agent>
+    public class VallarioDBContext : IdentityDbContext<Agent>
     {
+        // The options that AddDbContext hands in carry the app's services, which the named
+        // connection string in OnConfiguring is read from.
+        public VallarioDBContext(DbContextOptions<VallarioDBContext> options) : base(options) { }
+
         protected override void OnConfiguring(DbContextOptionsBuilder Options)
 	    => Options.UseNpgsql("name=ConnectionStrings:Vallario");
 

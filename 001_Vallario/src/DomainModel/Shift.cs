@@ -6,7 +6,7 @@ namespace Vallario.DomainModel
     /// A named work shift with start and end times held as TimeSpan. When TimeSpanConverter is
     /// registered, JSON carries these as strings such as "08:00:00".
     /// </summary>
-    public partial class Shift
+    public class Shift
     {
         public Guid Id { get; set; }
         public string ShiftName { get; set; }

@@ -6,7 +6,7 @@ using System;
 
 namespace Vallario.DomainModel
 {
-    public partial class Transaction
+    public class Transaction
     {
         public Guid Id { get; set; }
         public bool TransactionType { get; set; }

@@ -8,7 +8,7 @@ namespace Vallario.DomainModel
     /// A shop customer keyed by Guid, with name, phone, birth date, gender flag and an optional
     /// address and photo reference.
     /// </summary>
-    public partial class User
+    public class User
     {
         public Guid Id { get; set; }
         public string UserName { get; set; }

@@ -10,7 +10,4 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public partial class AgentRepository: IAgentRepository
-    {
-    }
 }

@@ -8,7 +8,4 @@ using Vallario.Context;
 
 namespace Vallario.Repositories
 {
-    public partial class AuthorRepository : IAuthorRepository
-    {
-    }
 }

@@ -8,7 +8,4 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public partial class BookRepository: IBookRepository
-    {
-    }
 }

@@ -10,7 +10,4 @@ using Vallario.Context;
 
 namespace Vallario.Repositories
 {
-    public partial class CategoryRepository : ICategoryRpository
-    {
-    }
 }

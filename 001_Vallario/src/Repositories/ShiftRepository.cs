@@ -9,7 +9,4 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public partial class ShiftRepository : IShiftRepository
-    {
-    }
 }

@@ -12,7 +12,4 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services
 {
-    public partial class AgentService: IAgentSrevice
-    {
-    }
 }

@@ -12,7 +12,4 @@ using Vallario.Context;
 
 namespace Vallario.Services
 {
-    public partial class AuthService: IAuthService
-    {
-    }
 }

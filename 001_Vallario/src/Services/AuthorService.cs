@@ -10,7 +10,4 @@ using AutoMapper;
 
 namespace Vallario.Services
 {
-    public partial class AuthorService :IAuthorService
-    {
-    }
 }

@@ -11,7 +11,4 @@ using Vallario.Context;
 
 namespace Vallario.Services
 {
-    public partial class CategoryService : ICategoryService
-    {
-    }
 }

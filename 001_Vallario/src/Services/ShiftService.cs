@@ -14,7 +14,4 @@ using System.ComponentModel.DataAnnotations;
 
 namespace Vallario.Services
 {
-    public partial class ShiftService: IShiftService
-    {
-    }
 }

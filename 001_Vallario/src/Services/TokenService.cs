@@ -13,7 +13,4 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Services
 {
-    public partial class TokenService: ITokenService
-    {
-    }
 }

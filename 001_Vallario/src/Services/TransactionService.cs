@@ -16,7 +16,4 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Services
 {
-    public partial class TransactionService: ITransactionService
-    {
-    }
 }

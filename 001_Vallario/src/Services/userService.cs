@@ -13,7 +13,4 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services
 {
-    public partial class userService : IUserService
-    {
-    }
 }

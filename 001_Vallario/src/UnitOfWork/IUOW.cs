@@ -3,7 +3,4 @@ using System;
 
 namespace Vallario.UnitOfWork
 {
-    public partial interface IUOW : IDisposable
-    {
-    }
 }

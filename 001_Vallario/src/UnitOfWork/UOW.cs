@@ -9,18 +9,4 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.UnitOfWork
 {
-    public partial class UOW : IUOW, IDisposable
-    {
-        /// <summary>
-        /// These are get-only auto-properties, so only this class can assign them, and that must
-        /// happen in a constructor.
-        /// </summary>
-        public AgentRepository AgentRepository { get; }
-        public AuthorRepository AuthorRepository { get; }
-        public BookRepository BookRepository { get; }
-        public CategoryRepository CategoryRepository { get; }
-        public ShiftRepository ShiftRepository { get; }
-        public TransactionRepository TransactionRepository { get; }
-        public UserRepository UserRepository { get; }
-    }
 }

@@ -1,6 +1,3 @@
 namespace Vallario.DomainModel
 {
-    public partial class Shift
-    {
-    }
 }

@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories;
 
-public partial class AgentRepository : IAgentRepository
+public class AgentRepository : IAgentRepository
 {
     private readonly VallarioDBContext _dbcontext;
 

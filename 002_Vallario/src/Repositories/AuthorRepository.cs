@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace Vallario.Repositories
 {
-    public partial class AuthorRepository : IAuthorRepository
+    public class AuthorRepository : IAuthorRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public AuthorRepository(VallarioDBContext dBContext) {

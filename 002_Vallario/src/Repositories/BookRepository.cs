@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace Vallario.Repositories
 {
-    public partial class BookRepository : IBookRepository
+    public class BookRepository : IBookRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public BookRepository(VallarioDBContext vallarioDBContext) {

@@ -4,7 +4,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public partial class CategoryRepository : ICategoryRpository
+    public class CategoryRepository : ICategoryRpository
     {
         private readonly VallarioDBContext _dbcontext;
         public CategoryRepository(VallarioDBContext vallarioDBContext) 

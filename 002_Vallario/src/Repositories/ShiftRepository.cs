@@ -4,7 +4,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public partial class ShiftRepository : IShiftRepository
+    public class ShiftRepository : IShiftRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public ShiftRepository(VallarioDBContext vallarioDBContext) 

@@ -4,7 +4,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public partial class TransactionRepository : ITransactionRepository
+    public class TransactionRepository : ITransactionRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public TransactionRepository(VallarioDBContext vallarioDBContext) 

@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Vallario.Repositories
 {
-    public partial class UserRepository : IUserRepository
+    public class UserRepository : IUserRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public UserRepository(VallarioDBContext vallarioDBContext)

@@ -7,7 +7,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public partial class AgentService : IAgentSrevice
+public class AgentService : IAgentSrevice
 {
     private readonly IUOW _uow;
     private readonly IMapper _mapper;

@@ -5,7 +5,7 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Services;
 
-public partial class AuthService : IAuthService
+public class AuthService : IAuthService
 {
     private readonly UserManager<Agent> _usermanager;
     private readonly SignInManager<Agent> _signinmanager;

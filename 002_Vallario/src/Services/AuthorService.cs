@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public partial class AuthorService : IAuthorService
+public class AuthorService : IAuthorService
 {
     private readonly IUOW _uow;
     private readonly IMapper _mapper;

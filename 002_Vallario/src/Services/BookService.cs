@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public partial class BookService : IBookService
+public class BookService : IBookService
 {
     private IMapper _mapper;
     private IUOW _uow;

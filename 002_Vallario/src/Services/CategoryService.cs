@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public partial class CategoryService : ICategoryService
+public class CategoryService : ICategoryService
 {
     private IMapper _mapper;
     private IUOW _uow;

@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public partial class ShiftService : IShiftService
+public class ShiftService : IShiftService
 {
     private IMapper _mapper;
     private IUOW _uow;

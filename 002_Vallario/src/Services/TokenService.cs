@@ -7,7 +7,7 @@ using Microsoft.IdentityModel.Tokens;
 
 namespace Vallario.Services;
 
-public partial class TokenService : ITokenService
+public class TokenService : ITokenService
 {
     public string generateusertoken(Agent u)
     {

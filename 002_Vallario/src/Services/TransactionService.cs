@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public partial class TransactionService : ITransactionService
+public class TransactionService : ITransactionService
 {
     private IUOW _uow;
     private IMapper _mapper;

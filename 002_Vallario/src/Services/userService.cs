@@ -6,7 +6,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public partial class userService : IUserService
+public class userService : IUserService
 {
     private IMapper _mapper;
     private IUOW _uow;

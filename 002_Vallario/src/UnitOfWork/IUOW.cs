@@ -4,7 +4,7 @@ using Microsoft.AspNetCore.Mvc.RazorPages;
 namespace Vallario.UnitOfWork
 {
 
-    public partial interface IUOW : IDisposable
+    public interface IUOW : IDisposable
     {
         AgentRepository AgentRepository { get; }
         AuthorRepository AuthorRepository { get; }

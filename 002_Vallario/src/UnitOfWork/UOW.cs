@@ -7,9 +7,21 @@ namespace Vallario.UnitOfWork;
 /// Every repository gets the same context, so one Complete saves all their pending changes
 /// together.
 /// </summary>
-public partial class UOW : IUOW, IDisposable
+public class UOW : IUOW, IDisposable
 {
     private readonly VallarioDBContext _vallarioDBContext;
+
+    /// <summary>
+    /// These are get-only auto-properties, so only this class can assign them, and that must
+    /// happen in a constructor.
+    /// </summary>
+    public AgentRepository AgentRepository { get; }
+    public AuthorRepository AuthorRepository { get; }
+    public BookRepository BookRepository { get; }
+    public CategoryRepository CategoryRepository { get; }
+    public ShiftRepository ShiftRepository { get; }
+    public TransactionRepository TransactionRepository { get; }
+    public UserRepository UserRepository { get; }
 
     public UOW(VallarioDBContext vallarioDBContext)
     {

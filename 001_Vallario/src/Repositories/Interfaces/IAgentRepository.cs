@@ -4,7 +4,4 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface IAgentRepository
-    {
-    }
 }

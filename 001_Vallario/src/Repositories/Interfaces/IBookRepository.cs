@@ -4,7 +4,4 @@ using System.Collections.Generic;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface IBookRepository
-    {
-    }
 }

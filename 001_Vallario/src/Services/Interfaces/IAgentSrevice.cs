@@ -5,7 +5,4 @@ using System.Collections.Generic;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IAgentSrevice
-    {
-    }
 }

@@ -4,7 +4,4 @@ using System.Threading.Tasks;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IAuthService
-    {
-    }
 }

@@ -2,7 +2,4 @@ using Vallario.DomainModel;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface ITokenService
-    {
-    }
 }

@@ -4,7 +4,7 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface IAgentRepository
+    public interface IAgentRepository
     {
         void AddAgent(Agent agent);
         List<Agent> GetAllAgents();

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface IAuthorRepository
+    public interface IAuthorRepository
     {
         void AddAuthor(Author auther);
         List<Author> GetAllAuthors();

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface IBookRepository
+    public interface IBookRepository
     {
         void AddBook(Book book);
         Book GetBookByID(Guid id);

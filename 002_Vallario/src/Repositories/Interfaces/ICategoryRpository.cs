@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface ICategoryRpository
+    public interface ICategoryRpository
     {
         void AddCategory(Category category);
         Category GetCategoryByID(Guid id);

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface IShiftRepository
+    public interface IShiftRepository
     {
         void AddShift(Shift shift);
         List<Shift> GetAllShifts();

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface ITransactionRepository
+    public interface ITransactionRepository
     {
         void AddTrans(Transaction trans);
         List<Transaction> AllTrans();

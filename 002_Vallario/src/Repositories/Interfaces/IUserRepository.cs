@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public partial interface IUserRepository
+    public interface IUserRepository
     {
         void AddUser(User user);
         void DeleteUser(Guid id);

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IAgentSrevice
+    public interface IAgentSrevice
     {
         void AddAgent(AgentDTO agentDTO);
         List<Agent> GetAllAgents();

@@ -3,7 +3,7 @@ using Microsoft.AspNetCore.Identity;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IAuthService
+    public interface IAuthService
     {
         Task<IdentityResult> Register(RegisterModel req);
         Task<string> SignIn(SignInModel req);

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IAuthorService
+    public interface IAuthorService
     {
         void AddAuther(AuthorDTO autherdto);
         List<Author> GetAllAuthers();

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IBookService
+    public interface IBookService
     {
         void AddBook(BookDTO bookdto);
         bool BookAvailability(Guid id, DateTime rentals, DateTime rentale);

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface ICategoryService
+    public interface ICategoryService
     {
         void AddCategory(CategoryDTO categorydto);
         Category GetCategoryByID(Guid id);

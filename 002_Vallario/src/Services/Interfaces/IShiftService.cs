@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IShiftService
+    public interface IShiftService
     {
         void EditShift(ShiftDTO shiftdto);
         bool AddShift(ShiftDTO shiftdto);

@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface ITokenService
+    public interface ITokenService
     {
         public string generateusertoken(Agent u);
     }

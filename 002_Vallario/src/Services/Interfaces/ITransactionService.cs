@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface ITransactionService
+    public interface ITransactionService
     {
         bool AddTrans(TransactionDTO transdto);
         Transaction GetTrans(Guid id);

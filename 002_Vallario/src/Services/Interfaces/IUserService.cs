@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public partial interface IUserService
+    public interface IUserService
     {
         void AddUser(UserDTO userdto);
         void DeleteUser(Guid id);
