@@ -69,10 +69,10 @@ public class ApiTests : IClassFixture<AppFixture>
 
     private Task<JsonElement> AllAgents() => Get("api/Agent/GetAllAgents");
 
-    private async Task<string> Register(string shiftId, string password = "Secret1!")
+    private async Task<string> Register(string shiftId)
     {
         var user = N("agent");
-        var res = await Post("api/Auth/register", new { agentName = user, email = user + "@test.io", userName = user, password, shiftId });
+        var res = await Post("api/Auth/register", new { agentName = user, email = user + "@test.io", userName = user, password = "Secret1!", shiftId });
         Assert.Equal(HttpStatusCode.OK, res.StatusCode);
         return user;
     }
