@@ -28,7 +28,8 @@ namespace Vallario.Repositories
         public List<Book> GetAllBooks(int pagesize, int pageno)
         {
             // Pages count from 1: pagesize 10, pageno 3 skips 20 books.
-            return _dbcontext.Books.Skip(pagesize * (pageno-1)).Take(pagesize).ToList();
+            // Ordered by id, so successive pages neither repeat nor leave out a book.
+            return _dbcontext.Books.OrderBy(b => b.Id).Skip(pagesize * (pageno-1)).Take(pagesize).ToList();
         }
         public bool  BookAvailability(Guid bid , DateTime rentals , DateTime rentale)
         {

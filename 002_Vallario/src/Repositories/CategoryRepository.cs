@@ -24,6 +24,8 @@ namespace Vallario.Repositories
         public void DeleteCategory(Guid id)
         {
             var category = _dbcontext.Categories.Find(id);
+            if (category == null)
+                return;
             _dbcontext.Categories.Remove(category);
         }
 
