@@ -1,7 +1,0 @@
-using Vallario.DomainModel;
-using System;
-using System.Collections.Generic;
-
-namespace Vallario.Repositories.Interfaces
-{
-}

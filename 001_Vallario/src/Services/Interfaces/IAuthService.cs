@@ -1,7 +1,0 @@
-using Vallario.DTOs;
-using Microsoft.AspNetCore.Identity;
-using System.Threading.Tasks;
-
-namespace Vallario.Services.Interfaces
-{
-}

@@ -1,5 +1,0 @@
-using Vallario.DomainModel;
-
-namespace Vallario.Services.Interfaces
-{
-}

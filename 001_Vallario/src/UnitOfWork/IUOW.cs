@@ -1,6 +1,0 @@
-using Vallario.Repositories;
-using System;
-
-namespace Vallario.UnitOfWork
-{
-}

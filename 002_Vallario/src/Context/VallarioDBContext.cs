@@ -1,7 +1,0 @@
-using Vallario.DomainModel;
-using Microsoft.AspNetCore.Identity.EntityFrameworkCore;
-using Microsoft.EntityFrameworkCore;
-
-namespace Vallario.Context
-{
-}
