@@ -115,18 +115,18 @@ class Program
             });
 
         builder.Services.AddTransient<IAuthService, AuthService>();
-        builder.Services.AddTransient<IAgentSrevice, AgentService>();
+        builder.Services.AddTransient<IAgentService, AgentService>();
         builder.Services.AddTransient<IAuthorService, AuthorService>();
         builder.Services.AddTransient<IBookService, BookService>();
         builder.Services.AddTransient<ICategoryService, CategoryService>();
         builder.Services.AddTransient<IShiftService, ShiftService>();
         builder.Services.AddTransient<ITransactionService, TransactionService>();
-        builder.Services.AddTransient<IUserService, userService>();
+        builder.Services.AddTransient<IUserService, UserService>();
 
         builder.Services.AddTransient<IAgentRepository, AgentRepository>();
         builder.Services.AddTransient<IAuthorRepository, AuthorRepository>();
         builder.Services.AddTransient<IBookRepository, BookRepository>();
-        builder.Services.AddTransient<ICategoryRpository, CategoryRepository>();
+        builder.Services.AddTransient<ICategoryRepository, CategoryRepository>();
         builder.Services.AddTransient<IShiftRepository, ShiftRepository>();
         builder.Services.AddTransient<ITransactionRepository, TransactionRepository>();
         builder.Services.AddTransient<IUserRepository, UserRepository>();
@@ -135,7 +135,7 @@ class Program
         // UOW is transient but wraps the scoped context, so several UOWs in one request see the
         // same tracked changes.
         builder.Services.AddTransient<IUOW, UOW>();
-        builder.Services.AddAutoMapper(typeof(AutoMaopperConfigurationProfile).Assembly);
+        builder.Services.AddAutoMapper(typeof(AutoMapperConfigurationProfile).Assembly);
 
         var app = builder.Build();
 

@@ -40,7 +40,7 @@ namespace Vallario.Controllers
             }
         }
         [HttpGet("GetBooksReservedByAgent")]
-        public async Task<IActionResult> GetReservedBoksByAgent(Guid id)
+        public async Task<IActionResult> GetReservedBooksByAgent(Guid id)
         {
             var agent = _AgentService.GetAgentByID(id);
             if (agent == null) { return BadRequest(); }

@@ -8,8 +8,8 @@ namespace Vallario.Controllers
 {
     public partial class AgentController : ControllerBase
     {
-        private IAgentSrevice _AgentService;
-        public AgentController(IAgentSrevice agentService)
+        private IAgentService _AgentService;
+        public AgentController(IAgentService agentService)
         {
             _AgentService = agentService;
         }

@@ -28,7 +28,7 @@ namespace Vallario.Controllers
                 var x =  await _UserManager.CheckPasswordAsync(user, req.Password);
                 if (x)
                 {
-                    var JWT =_tokenService.generateusertoken(user);
+                    var JWT =_tokenService.GenerateUserToken(user);
                     var Role = await _UserManager.GetRolesAsync(user);
                     var result = new
                     {

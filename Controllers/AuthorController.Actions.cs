@@ -15,13 +15,13 @@ namespace Vallario.Controllers
         [HttpPost("AddAuthor")]
        public async Task<IActionResult> AddAuthor(AuthorDTO authordto)
         {
-            _authorservice.AddAuther(authordto);
+            _authorservice.AddAuthor(authordto);
             return Ok("done");
         }
         [HttpGet("GetAuthorByID")]
         public async Task<IActionResult> GetAuthorByID(Guid id)
         {
-           var result= _authorservice.GetAutherById(id);
+           var result= _authorservice.GetAuthorById(id);
             if (result == null) { return BadRequest(); }
                        else 
             {
@@ -31,12 +31,12 @@ namespace Vallario.Controllers
         [HttpGet("GetAllAuthors")]
         public async Task<IActionResult> GetAllAuthors()
         {
-            return Ok(_authorservice.GetAllAuthers());
+            return Ok(_authorservice.GetAllAuthors());
         }
         [HttpGet("GetBooksByAuthorID")]
         public async Task<IActionResult> GetBooksByAuthorId(Guid id)
         {
-            var author = _authorservice.GetAutherById(id);
+            var author = _authorservice.GetAuthorById(id);
             if (author == null) { return BadRequest(); }
             else
             {

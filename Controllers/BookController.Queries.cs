@@ -13,7 +13,7 @@ namespace Vallario.Controllers
     public partial class BookController : ControllerBase
     {
         [HttpGet("BookAvailailty")]
-        public async Task<IActionResult> BookAvailavility(Guid Bid, DateTime rentalsdate, DateTime rentaledate )
+        public async Task<IActionResult> BookAvailability(Guid Bid, DateTime rentalsdate, DateTime rentaledate )
         {
             return Ok(_bookservice.BookAvailability(Bid, rentalsdate, rentaledate));
         }

@@ -23,7 +23,7 @@ namespace Vallario.Controllers
                 if(!ModelState.IsValid)
                     return BadRequest();
 
-                var AddTrans = _tansactionservice.AddTrans(transdto);
+                var AddTrans = _transactionservice.AddTrans(transdto);
                 if(!AddTrans)
                     return BadRequest(new {message = "Transaction already axists"});
 

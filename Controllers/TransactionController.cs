@@ -9,11 +9,11 @@ namespace Vallario.Controllers
 {
     public partial class TransactionController : ControllerBase
     {
-        private ITransactionService _tansactionservice;
+        private ITransactionService _transactionservice;
         private IUOW _uow;
-        public TransactionController(ITransactionService transactioservice, IUOW uow)
+        public TransactionController(ITransactionService transactionservice, IUOW uow)
         {
-            _tansactionservice = transactioservice;
+            _transactionservice = transactionservice;
             _uow = uow;
         }
 

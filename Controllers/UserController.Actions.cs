@@ -86,10 +86,10 @@ namespace Vallario.Controllers
                 if(_uow.UserRepository.GetUserByID(id) == null)
                     return BadRequest(new {message = "User Does not axits"});
                 
-                if(_uow.UserRepository.BooksReervedByUser(id) == null)
+                if(_uow.UserRepository.BooksReservedByUser(id) == null)
                     return BadRequest(new {message = "User Did not reserve any books"});
 
-                return Ok(_uow.UserRepository.BooksReervedByUser(id));
+                return Ok(_uow.UserRepository.BooksReservedByUser(id));
             }
             catch
             {

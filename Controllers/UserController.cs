@@ -12,9 +12,9 @@ namespace Vallario.Controllers
         private IUserService _userservice;
         private IUOW _uow;
 
-        public UserController(IUserService userService, IUOW uow)
+        public UserController(IUserService userservice, IUOW uow)
         {
-            _userservice = userService;
+            _userservice = userservice;
             _uow = uow;
         }
 

@@ -22,9 +22,9 @@ namespace Vallario.Repositories
         /// Only marks the author as added; nothing reaches the database until the context saves
         /// changes.
         /// </summary>
-        public void AddAuthor(Author auther)
+        public void AddAuthor(Author author)
         {
-            _dbcontext.Authors.Add(auther);
+            _dbcontext.Authors.Add(author);
         }
 
         public List<Author> GetAllAuthors()

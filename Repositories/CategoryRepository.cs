@@ -1,5 +1,5 @@
 /*
- * Entity-level data access for categories behind ICategoryRpository: adding a Category, fetching
+ * Entity-level data access for categories behind ICategoryRepository: adding a Category, fetching
  * one or all categories, deleting by Guid, and listing every book in a category.
  */
 using Vallario.Context;
@@ -8,7 +8,7 @@ using Vallario.Repositories.Interfaces;
 
 namespace Vallario.Repositories
 {
-    public class CategoryRepository : ICategoryRpository
+    public class CategoryRepository : ICategoryRepository
     {
         private readonly VallarioDBContext _dbcontext;
         public CategoryRepository(VallarioDBContext vallarioDBContext) 

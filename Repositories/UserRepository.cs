@@ -1,6 +1,6 @@
 /*
  * Entity-level data access for customers: adding a User, deleting or fetching one by Guid, listing
- * all users, and listing the books a user has reserved, under the name BooksReervedByUser.
+ * all users, and listing the books a user has reserved, under the name BooksReservedByUser.
  */
 using Vallario.Context;
 using Vallario.DomainModel;
@@ -35,7 +35,7 @@ namespace Vallario.Repositories
         {
             return _dbcontext.Users.Find(id);
         }
-        public List<Book> BooksReervedByUser(Guid id)
+        public List<Book> BooksReservedByUser(Guid id)
         {
             var books = _dbcontext.Transactions.Where(c => c.UserId == id).Include(m=> m.Book).Select(n=>n.Book).ToList();
             return books;

@@ -12,7 +12,7 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public class AgentService : IAgentSrevice
+public class AgentService : IAgentService
 {
     private readonly IUOW _uow;
     private readonly IMapper _mapper;

@@ -57,7 +57,7 @@ public class AuthService : IAuthService
 
         var user = await _usermanager.FindByNameAsync(req.UserName);
 
-        var token = _tokenService.generateusertoken(user);
+        var token = _tokenService.GenerateUserToken(user);
 
         return token;
     }

@@ -21,7 +21,7 @@ public class AuthorService : IAuthorService
         _mapper = mapper;
     }
 
-    public void AddAuther(AuthorDTO authordto)
+    public void AddAuthor(AuthorDTO authordto)
     {
         // The author is saved on Complete. If the save fails, it throws from here and the author
         // is not stored.
@@ -29,12 +29,12 @@ public class AuthorService : IAuthorService
         _uow.Complete();
     }
 
-    public List<Author> GetAllAuthers()
+    public List<Author> GetAllAuthors()
     {
         return _uow.AuthorRepository.GetAllAuthors();
     }
 
-    public Author GetAutherById(Guid id)
+    public Author GetAuthorById(Guid id)
     {
         // Whatever the repository returns for an unknown id is passed back unchecked.
         return _uow.AuthorRepository.GetAuthorByID(id);

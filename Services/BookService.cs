@@ -16,9 +16,9 @@ public class BookService : IBookService
     private IMapper _mapper;
     private IUOW _uow;
 
-    public BookService(IMapper mappe, IUOW uow)
+    public BookService(IMapper mapper, IUOW uow)
     {
-        _mapper = mappe;
+        _mapper = mapper;
         _uow = uow;
     }
 

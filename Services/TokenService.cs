@@ -1,5 +1,5 @@
 /*
- * Turns an Agent into a string token through generateusertoken, the one member ITokenService asks
+ * Turns an Agent into a string token through GenerateUserToken, the one member ITokenService asks
  * for.
  */
 using System.IdentityModel.Tokens.Jwt;
@@ -13,7 +13,7 @@ namespace Vallario.Services;
 
 public class TokenService : ITokenService
 {
-    public string generateusertoken(Agent u)
+    public string GenerateUserToken(Agent u)
     {
         // These URIs equal ClaimTypes.Email, Name and NameIdentifier, so User.Identity.Name and
         // NameIdentifier lookups read them. Claim throws on a null value, so Email and UserName

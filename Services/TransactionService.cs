@@ -1,6 +1,6 @@
 /*
  * Service-layer rental log. AddTrans takes a TransactionDTO and reports the outcome as a bool.
- * GetTrans fetches one transaction by Guid, AllTrans lists every transaction, and TranseByAgent
+ * GetTrans fetches one transaction by Guid, AllTrans lists every transaction, and TransByAgent
  * lists those tied to one agent.
  */
 using AutoMapper;
@@ -44,7 +44,7 @@ public class TransactionService : ITransactionService
         return _uow.TransactionRepository.AllTrans();
     }
 
-    public List<Transaction> TranseByAgent(Guid id)
+    public List<Transaction> TransByAgent(Guid id)
     {
         return _uow.TransactionRepository.TransByAgentID(id);
     }

@@ -8,6 +8,6 @@ namespace Vallario.Repositories.Interfaces
         void DeleteUser(Guid id);
         List<User> GetAllUsers();
         User GetUserByID(Guid id);
-        List<Book> BooksReervedByUser(Guid id);
+        List<Book> BooksReservedByUser(Guid id);
     }
 }

@@ -5,9 +5,9 @@ namespace Vallario.Services.Interfaces
 {
     public interface IAuthorService
     {
-        void AddAuther(AuthorDTO autherdto);
-        List<Author> GetAllAuthers();
-        Author GetAutherById(Guid id);
+        void AddAuthor(AuthorDTO authordto);
+        List<Author> GetAllAuthors();
+        Author GetAuthorById(Guid id);
         List<Book> GetBooksByAuthorID(Guid id);
     }
 }

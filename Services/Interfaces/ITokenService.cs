@@ -4,6 +4,6 @@ namespace Vallario.Services.Interfaces
 {
     public interface ITokenService
     {
-        public string generateusertoken(Agent u);
+        string GenerateUserToken(Agent u);
     }
 }

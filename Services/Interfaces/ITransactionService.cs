@@ -8,6 +8,6 @@ namespace Vallario.Services.Interfaces
         bool AddTrans(TransactionDTO transdto);
         Transaction GetTrans(Guid id);
         List<Transaction> AllTrans();
-        List<Transaction> TranseByAgent(Guid id);
+        List<Transaction> TransByAgent(Guid id);
     }
 }

@@ -10,13 +10,13 @@ using Vallario.UnitOfWork;
 
 namespace Vallario.Services;
 
-public class userService : IUserService
+public class UserService : IUserService
 {
     private IMapper _mapper;
     private IUOW _uow;
     private IConfiguration _configuration;
 
-    public userService(IUOW uow, IMapper mapper, IConfiguration configuration)
+    public UserService(IUOW uow, IMapper mapper, IConfiguration configuration)
     {
         _uow = uow;
         _mapper = mapper;
@@ -59,7 +59,7 @@ public class userService : IUserService
 
     public List<Book> BooksReservedByUser(Guid id)
     {
-        return _uow.UserRepository.BooksReervedByUser(id);
+        return _uow.UserRepository.BooksReservedByUser(id);
     }
 
     /// <summary>

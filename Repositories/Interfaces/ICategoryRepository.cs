@@ -2,7 +2,7 @@ using Vallario.DomainModel;
 
 namespace Vallario.Repositories.Interfaces
 {
-    public interface ICategoryRpository
+    public interface ICategoryRepository
     {
         void AddCategory(Category category);
         Category GetCategoryByID(Guid id);

@@ -3,7 +3,7 @@ using Vallario.DTOs;
 
 namespace Vallario.Services.Interfaces
 {
-    public interface IAgentSrevice
+    public interface IAgentService
     {
         void AddAgent(AgentDTO agentDTO);
         List<Agent> GetAllAgents();

@@ -4,9 +4,9 @@ using Vallario.DTOs;
 
 namespace Vallario.Automapper
 {
-    public class AutoMaopperConfigurationProfile : Profile
+    public class AutoMapperConfigurationProfile : Profile
     {
-        public AutoMaopperConfigurationProfile()
+        public AutoMapperConfigurationProfile()
         {
             CreateMap<Agent, AgentDTO>().ReverseMap();
             CreateMap<Author, AuthorDTO>().ReverseMap();          
