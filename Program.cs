@@ -68,11 +68,7 @@ class Program
 
         // No options callback is passed here. Context and options are both scoped, so within one
         // request the Identity stores and every UOW share one context.
-        builder.Services.AddDbContext<VallarioDBContext>(
-            (Action<DbContextOptionsBuilder>?)null,
-            ServiceLifetime.Scoped,
-            ServiceLifetime.Scoped
-        );
+        builder.Services.AddDbContext<VallarioDBContext>();
 
         builder.Services
             .AddIdentity<Agent, IdentityRole>(options =>
@@ -94,8 +90,8 @@ class Program
             {
                 // AddIdentity makes its cookie the default scheme, and these two lines switch
                 // default authentication and challenge to JWT.
-                options.DefaultAuthenticateScheme = "Bearer"; //asami a3maliat loz ntla3 for from server
-                options.DefaultChallengeScheme = "Bearer";
+                options.DefaultAuthenticateScheme = JwtBearerDefaults.AuthenticationScheme; //asami a3maliat loz ntla3 for from server
+                options.DefaultChallengeScheme = JwtBearerDefaults.AuthenticationScheme;
             })
             .AddJwtBearer(options =>
             {

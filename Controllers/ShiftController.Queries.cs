@@ -25,7 +25,7 @@ namespace Vallario.Controllers
         }
 
         [HttpGet("GetAllShifts")]
-        [Authorize()]
+        [Authorize]
         public async Task<IActionResult> GetAllShifts()
         {
             return Ok(_shiftservice.GetAllShifts());

@@ -15,18 +15,18 @@ public class TokenService : ITokenService
 {
     public string GenerateUserToken(Agent u)
     {
-        // These URIs equal ClaimTypes.Email, Name and NameIdentifier, so User.Identity.Name and
-        // NameIdentifier lookups read them. Claim throws on a null value, so Email and UserName
+        // Being standard ClaimTypes, these claims are found by User.Identity.Name and
+        // NameIdentifier lookups. Claim throws on a null value, so Email and UserName
         // must be set.
         var userclaims = new List<Claim>()
         {
             new Claim(
-                "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/emailaddress",
+                ClaimTypes.Email,
                 u.Email!
             ),
-            new Claim("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name", u.UserName!),
+            new Claim(ClaimTypes.Name, u.UserName!),
             new Claim(
-                "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier",
+                ClaimTypes.NameIdentifier,
                 u.Id
             ),
         };
