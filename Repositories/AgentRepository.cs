@@ -38,13 +38,11 @@ public class AgentRepository : IAgentRepository
     {
         // AgentId is stored as a string, so the Guid is compared in its ToString form, lowercase
         // with hyphens. A book rented several times appears once per rental.
-        List<Book> res = _dbcontext.Transactions
+        return _dbcontext.Transactions
             .Where(c => c.AgentId == id.ToString())
             .Include(c => c.Book)
             .Select(c => c.Book)
             .ToList();
-
-        return res;
     }
 
     /// <summary>
@@ -54,14 +52,12 @@ public class AgentRepository : IAgentRepository
     public List<Transaction> GetAllTransactionsByAgent(Guid id)
     {
         //sbtha bl id 34an yshoof bs wahad ( load specific path)
-        List<Transaction> res = _dbcontext.Transactions
+        return _dbcontext.Transactions
             .Where(c => c.AgentId == id.ToString())
             .Include(c => c.Book)
             .ThenInclude(c => c.Author)
             .ThenInclude(c => c.Books)
             .Include(c => c.User)
             .ToList();
-
-        return res;
     }
 }

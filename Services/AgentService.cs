@@ -38,8 +38,7 @@ public class AgentService : IAgentService
 
     public Agent GetAgentByID(Guid id)
     {
-        Agent res = _uow.AgentRepository.GetAgentByID(id);
-        return res;
+        return _uow.AgentRepository.GetAgentByID(id);
     }
 
     public List<Book> GetAllBooksReservedByAgent(Guid id)
